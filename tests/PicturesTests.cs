@@ -18,9 +18,10 @@ namespace Free_Physics_Formulas.Tests
             var source = File.ReadAllText(Path.Combine(Root(), "src", "MainWindow.xaml.cs"));
             var names = Regex.Matches(source, @"Images\\(\w+\.png)").Select(m => m.Groups[1].Value).Distinct().ToList();
             Assert.NotEmpty(names);
+            var images = Path.Combine(Root(), "src", "bin", "Debug", "net48", "Images");
             foreach (var name in names)
             {
-                var file = Path.Combine(Root(), "src", "bin", "Debug", "net48", "Images", name);
+                var file = Path.Combine(images, name);
                 Assert.True(File.Exists(file), file + " is missing");
                 var bytes = File.ReadAllBytes(file);
                 Assert.True(bytes.Length > 24 && bytes.Take(8).SequenceEqual(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A }), name + " is not a PNG");
